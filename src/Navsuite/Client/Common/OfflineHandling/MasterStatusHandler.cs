@@ -1,6 +1,5 @@
 using Torrimex.Navsuite.Common;
 using Torrimex.Navsuite.Common.UI;
-using Torrimex.Navsuite.Controls;
 using Torrimex.Navsuite.ServerStatusTracking;
 
 namespace Torrimex.Navsuite.OfflineHandling
