@@ -79,6 +79,17 @@ namespace Torrimex.Navsuite.OfflineHandling.Tests
 		}
 
 		[Fact]
+		public void MasterOffline_WrapperBuiltWithoutMasterCheck_CallsHandler()
+		{
+			ReportMaster( MasterStatusFlags.Offline );
+			bool called = false;
+
+			new OfflineHandlingEventHandler( ( s, e ) => called = true, false, false ).EventHandler( this, EventArgs.Empty );
+
+			Assert.True( called );
+		}
+
+		[Fact]
 		public void HandlerThrows_ItsOwnExceptionIsPublishedAndNothingReachesTheCaller()
 		{
 			ReportMaster( MasterStatusFlags.Online );

@@ -53,11 +53,10 @@ namespace Torrimex.Navsuite.OfflineHandling
 			}
 
 
-			if ( _CheckMasterStatus == true )
 			{
 				MasterStatusFlags masterStatusFlags = NodeStatusRegister.Instance.LastMasterStatusChangedEventArgs.MasterStatusFlags;
 
-				if ( MasterStatusHelper.IsOnline( masterStatusFlags ) == true )
+				if ( _CheckMasterStatus == false || MasterStatusHelper.IsOnline( masterStatusFlags ) == true )
 				{
 					try
 					{
