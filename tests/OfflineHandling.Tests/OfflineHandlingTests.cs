@@ -100,5 +100,16 @@ namespace Torrimex.Navsuite.OfflineHandling.Tests
 			Assert.Contains( "System.InvalidOperationException: handler failed", traced );
 			Assert.DoesNotContain( "TargetInvocationException", traced );
 		}
+
+		[Fact]
+		public void HandlerThrowsMasterStatusException_NothingIsPublishedAndNothingReachesTheCaller()
+		{
+			ReportMaster( MasterStatusFlags.Online );
+			OfflineHandlingEventHandler wrapper = new OfflineHandlingEventHandler( ( s, e ) => throw new MasterStatusException( MasterStatusFlags.Offline ) );
+
+			string traced = Traced( () => wrapper.EventHandler( this, EventArgs.Empty ) );
+
+			Assert.Equal( "", traced );
+		}
 	}
 }

@@ -80,6 +80,12 @@ namespace Torrimex.Navsuite.OfflineHandling
 					{
 						Exception exception = targetInvocationException.InnerException;
 
+						if ( exception is MasterStatusException )
+						{
+							MasterStatusHandler.HandleMasterOffline( ( (MasterStatusException) exception ).MasterStatusFlags );
+							return;
+						}
+
 						ExceptionManager.Publish( exception );
 					}
 					catch ( Exception exception )
