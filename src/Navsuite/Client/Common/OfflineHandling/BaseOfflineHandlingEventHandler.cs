@@ -80,9 +80,9 @@ namespace Torrimex.Navsuite.OfflineHandling
 					{
 						Exception exception = targetInvocationException.InnerException;
 
-						if ( exception is MasterStatusException )
+						if ( exception is MasterStatusException masterStatusException )
 						{
-							MasterStatusHandler.HandleMasterOffline( ( (MasterStatusException) exception ).MasterStatusFlags );
+							MasterStatusHandler.HandleMasterOffline( masterStatusException.MasterStatusFlags );
 							return;
 						}
 
