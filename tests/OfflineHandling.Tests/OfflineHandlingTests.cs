@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using Torrimex.Navsuite.Common;
 using Torrimex.Navsuite.Common.UI;
-using Torrimex.Navsuite.OfflineHandling;
 using Torrimex.Navsuite.ServerStatusTracking;
 using Xunit;
 
